@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Text;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace TaskbarReader.UI.Windows
+{
+    public partial class FontDialog {
+        private readonly string _initialFont;
+        public FontDialog(Window owner)
+        {
+            Owner = owner;
+            InitializeComponent();
+            var fontCollection = new InstalledFontCollection();
+            var fonts = fontCollection.Families;
+            var fontList = new List<string>();
+            // This text must match the comparison in FontList_SelectionChanged.
+            fontList.Add("Use default");
+            foreach (var font in fonts)
+            {
+                fontList.Add(font.Name);
+            }
+            FontList.ItemsSource = fontList;
+            _initialFont = App.Book.FontFamily;
+            FontList.SelectedItem = _initialFont;
+            FontList.ScrollIntoView(_initialFont);
+            // Subscribed only after the initial selection is set, so opening the dialog neither
+            // writes the font back to the book nor raises FontChanged.
+            FontList.SelectionChanged += FontList_SelectionChanged;
+            Resources.MergedDictionaries.Clear();
+            Resources.Clear();
+        }
+
+        public event EventHandler FontChanged;
+
+        private void OK_Clicked(object sender, RoutedEventArgs e) 
+        {
+            // The font is already applied by the selection, so confirming only asks the owner to
+            // close.
+            if (Owner is ReaderWindow)
+                (Owner as ReaderWindow).CloseFontDialog();
+            else if (Owner is MovingReaderWindow)
+                (Owner as MovingReaderWindow).CloseFontDialog();
+        }
+
+        private void Cancel_Clicked(object sender, RoutedEventArgs e)
+        {
+            CancelClicked();
+        }
+
+        private void CancelClicked()
+        {
+            // Restores the font captured when the dialog opened and raises FontChanged so
+            // listeners show it again.
+            App.Book.FontFamily = _initialFont;
+            OnFontChanged();
+            if (Owner is ReaderWindow window)
+                window.CloseFontDialog();
+            else if (Owner is MovingReaderWindow readerWindow)
+                readerWindow.CloseFontDialog();
+        }
+
+        private void FontList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // Each pick applies to the book at once; the "Use default" entry is stored as an empty
+            // string.
+            App.Book.FontFamily = FontList.SelectedItem.ToString().Equals("Use default") ? "" : FontList.SelectedItem.ToString();
+            OnFontChanged();
+        }
+
+        protected virtual void OnFontChanged()
+        {
+            FontChanged?.Invoke(this, new EventArgs());
+        }
+
+        private void FontDialog_OnKeyUp(object sender, KeyEventArgs e)
+        {
+            switch (e.Key)
+            {
+                case Key.Escape:
+                    CancelClicked();
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TaskbarReader
+{
+    public class NotificationViewModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TaskbarReader.UI.Windows
+{
+    public partial class ReaderWindow
+    {
+        public ReaderWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

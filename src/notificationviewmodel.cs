@@ -2,5 +2,6 @@ namespace TaskbarReader
 {
     public class NotificationViewModel
     {
+        public string Message { get; set; }
     }
 }

@@ -29,6 +29,8 @@ namespace TaskbarReader.UI.Windows
         public void CloseFontDialog()
         {
             _fontDialog.Close();
+            App.NotificationViewModel.Message = "Font: " + (App.Book.FontFamily == "" ? "default" : App.Book.FontFamily);
+            new NotificationWindow().Show();
         }
     }
 }

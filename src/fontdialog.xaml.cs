@@ -22,6 +22,7 @@ namespace TaskbarReader.UI.Windows
             {
                 fontList.Add(font.Name);
             }
+            fontCollection.Dispose();
             FontList.ItemsSource = fontList;
             _initialFont = App.Book.FontFamily;
             FontList.SelectedItem = _initialFont;
@@ -66,6 +67,9 @@ namespace TaskbarReader.UI.Windows
         {
             // Each pick applies to the book at once; the "Use default" entry is stored as an empty
             // string.
+            // Ctrl+click on the selected font clears the selection; the book then keeps its font.
+            if (FontList.SelectedItem == null)
+                return;
             App.Book.FontFamily = FontList.SelectedItem.ToString().Equals("Use default") ? "" : FontList.SelectedItem.ToString();
             OnFontChanged();
         }

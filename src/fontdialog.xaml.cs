@@ -40,10 +40,10 @@ namespace TaskbarReader.UI.Windows
         {
             // The font is already applied by the selection, so confirming only asks the owner to
             // close.
-            if (Owner is ReaderWindow)
-                (Owner as ReaderWindow).CloseFontDialog();
-            else if (Owner is MovingReaderWindow)
-                (Owner as MovingReaderWindow).CloseFontDialog();
+            if (Owner is ReaderWindow readerWindow)
+                readerWindow.CloseFontDialog();
+            else if (Owner is MovingReaderWindow movingReaderWindow)
+                movingReaderWindow.CloseFontDialog();
         }
 
         private void Cancel_Clicked(object sender, RoutedEventArgs e)
@@ -57,10 +57,10 @@ namespace TaskbarReader.UI.Windows
             // listeners show it again.
             App.Book.FontFamily = _initialFont;
             OnFontChanged();
-            if (Owner is ReaderWindow window)
-                window.CloseFontDialog();
-            else if (Owner is MovingReaderWindow readerWindow)
+            if (Owner is ReaderWindow readerWindow)
                 readerWindow.CloseFontDialog();
+            else if (Owner is MovingReaderWindow movingReaderWindow)
+                movingReaderWindow.CloseFontDialog();
         }
 
         private void FontList_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -14,11 +14,10 @@ namespace TaskbarReader.UI.Windows
             Owner = owner;
             InitializeComponent();
             var fontCollection = new InstalledFontCollection();
-            var fonts = fontCollection.Families;
             var fontList = new List<string>();
             // This text must match the comparison in FontList_SelectionChanged.
             fontList.Add("Use default");
-            foreach (var font in fonts)
+            foreach (var font in fontCollection.Families)
             {
                 fontList.Add(font.Name);
             }
